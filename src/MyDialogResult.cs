@@ -1,0 +1,8 @@
+namespace PRA
+{
+    public enum MyDialogResult
+    {
+        OK,
+        CANCEL
+    }
+}
