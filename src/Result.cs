@@ -1,0 +1,8 @@
+namespace PRA
+{
+    public class Result
+    {
+        public MyDialogResult yesNoDialogResult;
+        public string strInput;
+    }
+}
