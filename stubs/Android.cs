@@ -33,20 +33,13 @@ namespace Android.Content
 {
     public class Context
     {
-        public void StartActivity(Intent intent)
-        {
-            ((Activity)Activator.CreateInstance(intent.Type)).Start();
-        }
+        public void StartActivity(Intent intent) { ((Activity)Activator.CreateInstance(intent.Type)).Start(); }
     }
 
     public class Intent
     {
         internal Type Type;
-
-        public Intent(Context context, Type type)
-        {
-            Type = type;
-        }
+        public Intent(Context context, Type type) { Type = type; }
     }
 }
 
@@ -78,12 +71,7 @@ namespace Android.App
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnResume() { }
         public void Finish() { }
-
-        internal void Start()
-        {
-            OnCreate(null);
-            OnResume();
-        }
+        internal void Start() { OnCreate(null); OnResume(); }
     }
 
     public class AlertDialog

@@ -17,8 +17,7 @@ public class PRATests
         Console.SetIn(new StringReader("15\n"));
         Application.Context.StartActivity(new Intent(Application.Context, typeof(SplashActivity)));
         Assert.False(SpinWait.SpinUntil(() => output.ToString() != "", 2800));
-        Assert.True(SpinWait.SpinUntil(() => output.ToString().EndsWith("15\n"), 5000));
-        Assert.Equal("Prozente eingeben (bitte hier eingeben...): 15\n", output.ToString());
+        Assert.True(SpinWait.SpinUntil(() => output.ToString() == "Prozente eingeben (bitte hier eingeben...): 15\n", 5000));
     }
 
     [Fact]
