@@ -42,7 +42,7 @@ namespace PRA
 
             alert.SetTitle(strTitle);
             alert.SetCancelable(false);
-            alert.SetIcon(17301659);
+            alert.SetIcon(Android.Resource.Drawable.IcDialogInfo);
             alert.SetView(inputBox);
 
             //EventWaitHandle to sleep caller until dialog is finished

@@ -10,6 +10,11 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 
+namespace Android
+{
+    public static class Resource { public static class Drawable { public const int IcDialogInfo = 17301659; } }
+}
+
 namespace Android.Runtime { }
 namespace Android.Text.Method { }
 
